@@ -1,0 +1,12 @@
+using UnityEngine; using System.Collections; using System.Collections.Generic; using MadLevelManager; using System;
+/// <summary>
+/// T is string on Android and long on iOS, according to the existing comment.
+/// </summary>
+public interface IAchievementName<T>
+{
+
+    // T – is string(for Android) or long(for iOS)
+       
+      void aName(T achieveName);
+
+}

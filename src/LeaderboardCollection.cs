@@ -1,0 +1,11 @@
+using UnityEngine; using System.Collections; using System.Collections.Generic; using MadLevelManager; namespace GooglePlayGames.BasicApi
+{
+	public enum LeaderboardCollection
+	{
+		/// <summary>
+		/// Numbering starts at 1, so the default value 0 is not a named member.
+		/// </summary>
+		Public = 1,
+		Social
+	}
+}

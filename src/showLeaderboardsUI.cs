@@ -1,0 +1,31 @@
+using UnityEngine; using System.Collections; using System.Collections.Generic; using MadLevelManager; using GooglePlayGames; public class showLeaderboardsUI : MonoBehaviour {
+    void Start () {
+        //this if button pressed
+        MadSprite sprite = GetComponent<MadSprite>();
+        if (sprite != null)
+        {
+            sprite.onMouseEnter += delegate (MadSprite s) {
+                // Hover grows the button to 2.2 scale and leaving returns it to 2.
+                sprite.AnimScaleTo(Vector3.one * 2.2f, 1f, MadiTween.EaseType.easeOutElastic);
+
+            };
+            sprite.onMouseExit += delegate(MadSprite s)
+            {
+                sprite.AnimScaleTo(Vector3.one * 2f, 1f, MadiTween.EaseType.easeOutElastic);
+            };
+
+            sprite.onTap = sprite.onMouseDown += delegate(MadSprite s) {
+
+                // Opens the wormhole spree leaderboard directly through Play Games rather than
+                // through the Social API.
+                PlayGamesPlatform.Instance.ShowLeaderboardUI(GPGId.leaderboard_wormhole_spree_records);
+
+            };
+        }
+        
+    }
+    void Update () {
+        
+
+    }
+}
