@@ -1,0 +1,52 @@
+using System;
+using System.IO;
+using MadLevelManager;
+using UnityEngine;
+using Xunit;
+
+// The engine stand-in's state is static: one test at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+// The host's part for each test: a new launch with an empty profile and the game's level list,
+// with the current scene loaded.
+public abstract class Host
+{
+    protected Host(string scene = "Level Select Scene")
+    {
+        Loop.Reset();
+        MadLevelProfile.Reset();
+        MadLevel.activeConfiguration = new MadLevelConfiguration()
+            .Add("intro", MadLevel.Type.Other)
+            .Add("Level Select Scene", MadLevel.Type.Other)
+            .Add("codex", MadLevel.Type.Other)
+            .Add("LevelPack1", MadLevel.Type.Other)
+            .Add("level1", MadLevel.Type.Level)
+            .Add("level2", MadLevel.Type.Level)
+            .Add("wormhole1", MadLevel.Type.Level, "WormHole")
+            .Add("wormhole2", MadLevel.Type.Level, "WormHole")
+            .Add("wormhole3", MadLevel.Type.Level, "WormHole");
+        Application.LoadLevel(scene);
+    }
+
+    protected static T Add<T>(string name = "object", Transform parent = null) where T : Component, new()
+    {
+        GameObject go = new GameObject(name);
+        go.transform.parent = parent;
+        return go.AddComponent<T>();
+    }
+
+    protected static void Tap(MadSprite sprite)
+    {
+        sprite.onTap(sprite);
+    }
+
+    protected static string Console(Action action)
+    {
+        StringWriter output = new StringWriter();
+        TextWriter previous = System.Console.Out;
+        System.Console.SetOut(output);
+        try { action(); }
+        finally { System.Console.SetOut(previous); }
+        return output.ToString();
+    }
+}
