@@ -35,6 +35,27 @@ public abstract class Host
         return go.AddComponent<T>();
     }
 
+    // A MadSprite button with the script T, started by one frame.
+    protected static MadSprite Button<T>() where T : Component, new()
+    {
+        MadSprite sprite = Add<MadSprite>();
+        sprite.gameObject.AddComponent<T>();
+        Loop.Frame();
+        return sprite;
+    }
+
+    protected static MadText Label(string tag)
+    {
+        MadText label = Add<MadText>(tag);
+        label.gameObject.tag = tag;
+        return label;
+    }
+
+    protected static void Stars(string level, int count)
+    {
+        for (int i = 1; i <= count; i++) MadLevelProfile.SetLevelPropertyEnabled(level, "Star_" + i, true);
+    }
+
     protected static void Tap(MadSprite sprite)
     {
         sprite.onTap(sprite);
