@@ -136,9 +136,9 @@ public class achieveManager : MonoBehaviour {
 
         if (TotalStars > 0 && Social.localUser.authenticated)
         {
-            // The score sent is the stored profile value, not TotalStars. The callback writes that
-            // same value back whether success is true or false.
-            int TotalStarsNew = MadLevelManager.MadLevelProfile.GetProfileInteger("TotalStarsLastEvent");
+            // The score sent is TotalStars. The callback stores that same value whether success is
+            // true or false.
+            int TotalStarsNew = TotalStars;
             Social.ReportScore((long)TotalStarsNew, starscollectedevent, (bool success) =>
             {
                 //update event player pref when event completes

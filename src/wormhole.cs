@@ -11,9 +11,8 @@ public class wormhole : MonoBehaviour {
     void Start () {
         
         wormholeLevels = new MadLevelQuery().ForGroup("WormHole").CountLevels();
-        // Random.Range with ints excludes its upper bound, so with N levels this picks 2 to N. If
-        // N is 1 or less, it gives 2.
-        iLevel = Random.Range(1, wormholeLevels) + 1;
+        // Random.Range with ints excludes its upper bound, so with N levels this picks 1 to N.
+        iLevel = Random.Range(1, wormholeLevels + 1);
     }
 
          void OnTriggerEnter2D(Collider2D spaceship) {
@@ -62,9 +61,9 @@ public class wormhole : MonoBehaviour {
     {
         // The spree is stored as a float and grows by one per chained jump. A new best is saved
         // locally and sent as a long score.
-        _WHspree = MadLevelProfile.GetProfileFloat("currentWormHoleSpree");
+        _WHspree = MadLevelProfile.GetProfileFloat("CurrentWormHoleSpree");
         _WHspree = _WHspree + 1;
-        MadLevelProfile.SetProfileFloat("currentWormHoleSpree", _WHspree);
+        MadLevelProfile.SetProfileFloat("CurrentWormHoleSpree", _WHspree);
         _WHrecord = MadLevelProfile.GetProfileFloat("wormholeRecord");
         //if spree goes above the value of currentWormHoleSpree high score, then record it!
         if (_WHspree > _WHrecord)
