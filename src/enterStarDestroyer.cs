@@ -8,7 +8,7 @@ public class enterStarDestroyer : MonoBehaviour
 	
 	}
 
-	void OnCollisionnter2D(Collider2D star){
+	void OnTriggerEnter2D(Collider2D star){
 		// Only colliders tagged exactly "Coin" get logged.
 		if(star.tag == "Coin")
 		{
