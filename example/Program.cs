@@ -6,9 +6,10 @@ using UnityEngine;
 // and runs the engine stand-in's frames. A second run signs in at start from the stored flag.
 public static class Program
 {
-    public static void Main()
+    // The game's level list, as its configuration asset gives it.
+    public static MadLevelConfiguration Levels()
     {
-        MadLevel.activeConfiguration = new MadLevelConfiguration()
+        return new MadLevelConfiguration()
             .Add("intro", MadLevel.Type.Other)
             .Add("Level Select Scene", MadLevel.Type.Other)
             .Add("codex", MadLevel.Type.Other)
@@ -19,7 +20,11 @@ public static class Program
             .Add("wormhole1", MadLevel.Type.Level, "WormHole")
             .Add("wormhole2", MadLevel.Type.Level, "WormHole")
             .Add("wormhole3", MadLevel.Type.Level, "WormHole");
+    }
 
+    public static void Main()
+    {
+        MadLevel.activeConfiguration = Levels();
         Application.LoadLevel("intro");
         Console.WriteLine("Scene loaded: " + Application.loadedLevelName);
         new GameObject("intro").AddComponent<introLoad>();

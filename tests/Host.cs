@@ -11,21 +11,12 @@ using Xunit;
 // with the current scene loaded.
 public abstract class Host
 {
-    protected Host(string scene = "Level Select Scene")
+    protected Host()
     {
         Loop.Reset();
         MadLevelProfile.Reset();
-        MadLevel.activeConfiguration = new MadLevelConfiguration()
-            .Add("intro", MadLevel.Type.Other)
-            .Add("Level Select Scene", MadLevel.Type.Other)
-            .Add("codex", MadLevel.Type.Other)
-            .Add("LevelPack1", MadLevel.Type.Other)
-            .Add("level1", MadLevel.Type.Level)
-            .Add("level2", MadLevel.Type.Level)
-            .Add("wormhole1", MadLevel.Type.Level, "WormHole")
-            .Add("wormhole2", MadLevel.Type.Level, "WormHole")
-            .Add("wormhole3", MadLevel.Type.Level, "WormHole");
-        Application.LoadLevel(scene);
+        MadLevel.activeConfiguration = Program.Levels();
+        Application.LoadLevel("Level Select Scene");
     }
 
     protected static T Add<T>(string name = "object", Transform parent = null) where T : Component, new()
