@@ -176,7 +176,7 @@ public class MenuTests : Host
     {
         Stars("level1", 1);
         Stars("wormhole1", 1);
-        MadLevelProfile.SetProfileFloat("UpgradesUsed", 1);
+        MadLevelProfile.SetProfileFloat("UpgradesUsed", 3);
         MadText notice = Add<MadText>();
         notice.gameObject.AddComponent<newUpgrades>();
         Loop.Frame();
@@ -192,6 +192,7 @@ public class MenuTests : Host
 
     [Theory]
     [InlineData(0)]
+    [InlineData(1)]
     [InlineData(2)]
     [InlineData(3)]
     public void ResultsScreenShowsOneStarPerStarEarned(int stars)
