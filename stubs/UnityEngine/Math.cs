@@ -38,7 +38,7 @@ namespace UnityEngine
 
         public static Vector3 zero { get { return new Vector3(0, 0, 0); } }
         public static Vector3 one { get { return new Vector3(1, 1, 1); } }
-        public float magnitude { get { return (float)Math.Sqrt(x * x + y * y + z * z); } }
+        internal float magnitude { get { return (float)Math.Sqrt(x * x + y * y + z * z); } }
         public Vector3 normalized { get { return magnitude > 1e-5f ? this * (1 / magnitude) : zero; } }
 
         public static Vector3 operator +(Vector3 a, Vector3 b) { return new Vector3(a.x + b.x, a.y + b.y, a.z + b.z); }
@@ -52,7 +52,7 @@ namespace UnityEngine
 
         public static Vector3 Lerp(Vector3 a, Vector3 b, float t)
         {
-            return a + (b - a) * Mathf.Clamp01(t);
+            return a + (b - a) * (t < 0 ? 0 : t > 1 ? 1 : t);
         }
     }
 
@@ -79,7 +79,6 @@ namespace UnityEngine
         public const float Deg2Rad = (float)(Math.PI / 180);
 
         public static float Sin(float f) { return (float)Math.Sin(f); }
-        public static float Clamp01(float f) { return f < 0 ? 0 : f > 1 ? 1 : f; }
         public static int RoundToInt(float f) { return (int)Math.Round(f); }
     }
 
