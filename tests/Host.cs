@@ -26,6 +26,11 @@ public abstract class Host
         return go.AddComponent<T>();
     }
 
+    protected static void AddScript(GameObject go, Type script)
+    {
+        typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(script).Invoke(go, null);
+    }
+
     // A MadSprite button with the script T, started by one frame.
     protected static MadSprite Button<T>() where T : Component, new()
     {

@@ -16,24 +16,20 @@ public class MenuTests : Host
         Assert.Equal("Level Select Scene", Application.loadedLevelName);
     }
 
-    [Fact]
-    public void SceneButtonsLoadTheirScenesAndScaleOnHover()
+    [Theory]
+    [InlineData(typeof(loadCodex), "codex", 1f, 0.8f)]
+    [InlineData(typeof(loadWormholeUnlocks), "LevelPack1", 0.5f, 0.3f)]
+    public void SceneButtonLoadsItsSceneAndScalesOnHover(Type script, string scene, float enter, float exit)
     {
-        MadSprite codex = Button<loadCodex>();
-        codex.onMouseEnter(codex);
-        Assert.Equal(1f, codex.transform.localScale.x);
-        codex.onMouseExit(codex);
-        Assert.Equal(0.8f, codex.transform.localScale.x);
-        Tap(codex);
-        Assert.Equal("codex", Application.loadedLevelName);
-
-        MadSprite unlocks = Button<loadWormholeUnlocks>();
-        unlocks.onMouseEnter(unlocks);
-        Assert.Equal(0.5f, unlocks.transform.localScale.x);
-        unlocks.onMouseExit(unlocks);
-        Assert.Equal(0.3f, unlocks.transform.localScale.x);
-        Tap(unlocks);
-        Assert.Equal("LevelPack1", Application.loadedLevelName);
+        MadSprite button = Add<MadSprite>();
+        AddScript(button.gameObject, script);
+        Loop.Frame();
+        button.onMouseEnter(button);
+        Assert.Equal(enter, button.transform.localScale.x);
+        button.onMouseExit(button);
+        Assert.Equal(exit, button.transform.localScale.x);
+        Tap(button);
+        Assert.Equal(scene, Application.loadedLevelName);
     }
 
     [Fact]
@@ -94,7 +90,7 @@ public class MenuTests : Host
         plus = Add<MadSprite>("plus");
         MadText text = Add<MadText>("counter", plus.transform);
         minus = Add<MadSprite>("minus", plus.transform);
-        typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(script).Invoke(text.gameObject, null);
+        AddScript(text.gameObject, script);
         return text;
     }
 
