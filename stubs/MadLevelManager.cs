@@ -1,13 +1,17 @@
 // Replacement for the level manager plugin: the level configuration, the player's profile kept in
 // PlayerPrefs, level queries, scene loads through the engine, and the sprites whose delegates the
 // host invokes for a hover or a tap.
+using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using UnityEngine;
 
 namespace MadLevelManager
 {
-    // The game's level list, in order, as its configuration asset gives it.
+    // The game's level list, in order, read from LevelConfiguration.txt in the program's folder as the
+    // plugin reads its configuration asset: a level a line, its name, its type and its group where it
+    // isn't the default.
     public class MadLevelConfiguration
     {
         public class Level
@@ -19,10 +23,20 @@ namespace MadLevelManager
 
         public readonly List<Level> levels = new List<Level>();
 
-        public MadLevelConfiguration Add(string name, MadLevel.Type type, string groupName = MadLevel.defaultGroupName)
+        public static MadLevelConfiguration Load()
         {
-            levels.Add(new Level { name = name, type = type, groupName = groupName });
-            return this;
+            MadLevelConfiguration configuration = new MadLevelConfiguration();
+            foreach (string line in File.ReadAllLines(Path.Combine(AppContext.BaseDirectory, "LevelConfiguration.txt")))
+            {
+                string[] fields = line.Split(',').Select(f => f.Trim()).ToArray();
+                configuration.levels.Add(new Level
+                {
+                    name = fields[0],
+                    type = (MadLevel.Type)Enum.Parse(typeof(MadLevel.Type), fields[1]),
+                    groupName = fields.Length > 2 ? fields[2] : MadLevel.defaultGroupName
+                });
+            }
+            return configuration;
         }
     }
 
@@ -35,7 +49,7 @@ namespace MadLevelManager
         }
 
         public const string defaultGroupName = "(default)";
-        public static MadLevelConfiguration activeConfiguration = new MadLevelConfiguration();
+        public static MadLevelConfiguration activeConfiguration = MadLevelConfiguration.Load();
 
         private static MadLevelConfiguration.Level currentLevel
         {

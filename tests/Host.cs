@@ -7,15 +7,13 @@ using Xunit;
 // The engine stand-in's state is static: one test at a time.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-// The host's part for each test: a new launch with an empty profile and the game's level list,
-// with the current scene loaded.
+// The host's part for each test: a new launch with an empty profile, with the current scene loaded.
 public abstract class Host
 {
     protected Host()
     {
         Loop.Reset();
         MadLevelProfile.Reset();
-        MadLevel.activeConfiguration = Program.Levels();
         Application.LoadLevel("Level Select Scene");
     }
 
