@@ -43,9 +43,8 @@ public class addCameraExtend : MonoBehaviour
 		
 		if (plusButton != null) {
 			plusButton.onMouseDown += plusButton.onTap = (s) => {
-				// Blocks spending once used equals total; the check is equality, so a used count
-				// already above total still passes.
-				if (MadLevelManager.MadLevelProfile.GetProfileFloat("UpgradesUsed") != TotalStars ) {
+				// Blocks spending once used reaches total, also when used is already above it.
+				if (MadLevelManager.MadLevelProfile.GetProfileFloat("UpgradesUsed") < TotalStars ) {
 					upgradeSystem.CheckExistingUpgrades ();
 					// Profile values are reread on each tap because another upgrade component may
 					// have changed "UpgradesUsed" since Start.

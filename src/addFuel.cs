@@ -41,8 +41,8 @@ public class addFuel : MonoBehaviour
 		
 		if (plusButton != null) {
 			plusButton.onMouseDown += plusButton.onTap = (s) => {
-				// Spending stops only when used equals total exactly.
-				if (MadLevelManager.MadLevelProfile.GetProfileFloat("UpgradesUsed") != TotalStars ) {
+				// Spending stops once used reaches total.
+				if (MadLevelManager.MadLevelProfile.GetProfileFloat("UpgradesUsed") < TotalStars ) {
 					upgradeSystem.CheckExistingUpgrades ();
 					// Reread from the profile so spending by other upgrades is counted before
 					// adding one.

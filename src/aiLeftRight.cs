@@ -44,12 +44,12 @@ public class aiLeftRight : MonoBehaviour {
 		if (time > 2) {
         RayDistance = this.gameObject.transform.localPosition;
 
-        // x is offset by 100 and y takes the z rotation in degrees. The same vector serves as the
-        // ray direction and the line's end point.
+        // x is offset by 100 and y takes the z rotation in degrees. This is the line's end point;
+        // the ray runs from this object toward it, along the drawn line.
         RayDistance.x = this.gameObject.transform.localPosition.x + 100;
         RayDistance.y = this.gameObject.transform.localRotation.eulerAngles.z;
                                                    
-        RaycastHit2D hit = Physics2D.Raycast(transform.position, RayDistance, 100, ShipLayer);
+        RaycastHit2D hit = Physics2D.Raycast(transform.position, (Vector3)RayDistance - transform.localPosition, 100, ShipLayer);
 		
 			LaserLine.enabled = true;
 			LaserLine.SetPosition(0, transform.localPosition);

@@ -17,9 +17,8 @@ using UnityEngine; using System.Collections; using System.Collections.Generic; u
 
         }
        
-        // Checked every FixedUpdate after the timer stops, so only the runUpd flag keeps the scene
-        // load from repeating.
-        if (time >= 5f)
+        // Once the timer stops, the runUpd flag keeps the scene load from repeating.
+        if (runUpd && time >= 5f)
         {
             runUpd = false;
             MadLevel.LoadLevelByName("Level Select Scene");

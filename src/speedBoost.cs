@@ -40,8 +40,8 @@ public class speedBoost : MonoBehaviour {
                 var originalAction = plusSprite.onMouseDown;
                 MadLevelManager.MadSprite.Action a = (s) =>
                 {
-                    // Raising stops once spent points equal the star total.
-                    if (MadLevelManager.MadLevelProfile.GetProfileFloat("UpgradesUsed") != TotalStars)
+                    // Raising stops once spent points reach the star total.
+                    if (MadLevelManager.MadLevelProfile.GetProfileFloat("UpgradesUsed") < TotalStars)
                     {
                         this.upgradeSystem.CheckExistingUpgrades();
                         // Values are reread from the profile instead of using the captured local,

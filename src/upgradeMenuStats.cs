@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Menu label for the speed boost that scales on hover. A press copies the current spent-point
-/// count into the speed boost.
+/// Menu label for the speed boost that scales on hover. A press spends a point and sets the speed
+/// boost to the new spent-point count.
 /// </summary>
 public class upgradeMenuStats : MonoBehaviour {
    
@@ -58,14 +58,13 @@ public class upgradeMenuStats : MonoBehaviour {
 			MadLevelManager.MadSprite.Action a = (s) =>
             {
 				
-                // Presses do nothing once spent points equal the star total.
-                if (MadLevelManager.MadLevelProfile.GetProfileFloat("UpgradesUsed") != TotalStars)
+                // Presses do nothing once spent points reach the star total.
+                if (MadLevelManager.MadLevelProfile.GetProfileFloat("UpgradesUsed") < TotalStars)
                 {
 					this.upgradeSystem.CheckExistingUpgrades ();
                     Debug.Log("click");
-                    upgradesUsed = MadLevelManager.MadLevelProfile.GetProfileFloat("UpgradesUsed");
-                    // The bonus is set to the spent count, not raised by one. UpgradesUsed is
-                    // written back unchanged, so repeated presses give the same result.
+                    upgradesUsed = MadLevelManager.MadLevelProfile.GetProfileFloat("UpgradesUsed") + 1;
+                    // The bonus is set to the spent count, which this press raised by one.
                     MadLevelManager.MadLevelProfile.SetProfileFloat("speedboost", upgradesUsed);
                     upgradeUsedTotal = MadLevelManager.MadLevelProfile.GetProfileFloat("UpgradesUsed", upgradeUsedTotal);
 

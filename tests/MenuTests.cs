@@ -66,6 +66,8 @@ public class MenuTests : Host
         Assert.True(script);
 
         script.resetOnRKey = true;
+        Input.Release(KeyCode.R);
+        Input.Hold(KeyCode.R);
         Loop.Frame();
         Assert.Equal(0, MadLevelProfile.GetProfileFloat("UpgradesUsed"));
         Assert.False(script);
@@ -117,6 +119,11 @@ public class MenuTests : Host
         Assert.Equal(1, MadLevelProfile.GetProfileFloat("UpgradesUsed"));
         Assert.Equal("1", counter.text);
         Assert.Equal("2", label.text);
+
+        // More spent than this group's stars: nothing more is bought.
+        MadLevelProfile.SetProfileFloat("UpgradesUsed", 4);
+        Tap(plus);
+        Assert.Equal(4, MadLevelProfile.GetProfileFloat("UpgradesUsed"));
     }
 
     [Fact]
@@ -158,13 +165,15 @@ public class MenuTests : Host
         Loop.Frame();
         Assert.Equal("Speed Boost: 0", menu.text);
         Tap(menu);
-        Assert.Equal(2, MadLevelProfile.GetProfileFloat("speedboost"));
-        Assert.Equal("Speed Boost: 2", menu.text);
-        Assert.Equal("1", label.text);
+        Assert.Equal(3, MadLevelProfile.GetProfileFloat("UpgradesUsed"));
+        Assert.Equal(3, MadLevelProfile.GetProfileFloat("speedboost"));
+        Assert.Equal("Speed Boost: 3", menu.text);
+        Assert.Equal("0", label.text);
 
-        MadLevelProfile.SetProfileFloat("UpgradesUsed", 3);
+        MadLevelProfile.SetProfileFloat("UpgradesUsed", 4);
         Tap(menu);
-        Assert.Equal("Speed Boost: 2", menu.text);
+        Assert.Equal(4, MadLevelProfile.GetProfileFloat("UpgradesUsed"));
+        Assert.Equal("Speed Boost: 3", menu.text);
     }
 
     [Fact]

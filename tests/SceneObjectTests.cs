@@ -58,6 +58,18 @@ public class SceneObjectTests : Host
     }
 
     [Fact]
+    public void LaserRayFollowsTheDrawnLineAwayFromTheOrigin()
+    {
+        Add<aiLeftRight>().transform.position = new Vector3(0, 5, 0);
+        Ship ship = Add<Ship>("ship");
+        ship.gameObject.AddComponent<CircleCollider2D>();
+        ship.gameObject.layer = 9;
+        ship.transform.position = new Vector3(50, 2.5f, 0);
+        Loop.Frame(0.5f, 5);
+        Assert.Equal(1, ship.damage);
+    }
+
+    [Fact]
     public void CameraClosesFivePercentOfTheGapKeepingItsDepth()
     {
         ExampleTopDownCamera camera = Add<ExampleTopDownCamera>();

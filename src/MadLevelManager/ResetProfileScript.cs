@@ -40,7 +40,7 @@ namespace MadLevelManager
     void Update()
     {
       // this is for testing only
-      if (resetOnRKey && Input.GetKey(KeyCode.R))
+      if (resetOnRKey && Input.GetKeyDown(KeyCode.R))
       {
         MadLevelProfile.Reset();
         MadLevel.ReloadCurrent();
