@@ -31,14 +31,20 @@ public class SceneObjectTests : Host
         void UpdateFuelBar() { fuelBar++; }
     }
 
+    private static Ship ShipOnLayerNine(Vector3 position)
+    {
+        Ship ship = Add<Ship>("ship");
+        ship.gameObject.AddComponent<CircleCollider2D>();
+        ship.gameObject.layer = 9;
+        ship.transform.position = position;
+        return ship;
+    }
+
     [Fact]
     public void LaserFiresOnLayerNineFromTwoToFourSeconds()
     {
         aiLeftRight enemy = Add<aiLeftRight>();
-        Ship ship = Add<Ship>("ship");
-        ship.gameObject.AddComponent<CircleCollider2D>();
-        ship.gameObject.layer = 9;
-        ship.transform.position = new Vector3(5, 0, 0);
+        Ship ship = ShipOnLayerNine(new Vector3(5, 0, 0));
         Add<CircleCollider2D>("rock").transform.position = new Vector3(3, 0, 0);
 
         Loop.Frame(0.5f, 4);
@@ -61,10 +67,7 @@ public class SceneObjectTests : Host
     public void LaserRayFollowsTheDrawnLineAwayFromTheOrigin()
     {
         Add<aiLeftRight>().transform.position = new Vector3(0, 5, 0);
-        Ship ship = Add<Ship>("ship");
-        ship.gameObject.AddComponent<CircleCollider2D>();
-        ship.gameObject.layer = 9;
-        ship.transform.position = new Vector3(50, 2.5f, 0);
+        Ship ship = ShipOnLayerNine(new Vector3(50, 2.5f, 0));
         Loop.Frame(0.5f, 5);
         Assert.Equal(1, ship.damage);
     }
