@@ -6,6 +6,6 @@ using UnityEngine; using System.Collections; using System.Collections.Generic; u
 	public interface ResultCallback<R>
 		where R : Result
 	{
-		void onResult(R arg_Result_1);
+		void onResult(R result);
 	}
 }

@@ -12,7 +12,7 @@ public class aiLeftRight : MonoBehaviour {
     public int ShipLayer { get; private set; }
     public LineRenderer LaserLine{ get; private set; }
 
-	private Vector2 RayDistance;
+	private Vector2 LaserEnd;
 
 	public bool _HittingPlayer;
 
@@ -42,18 +42,18 @@ public class aiLeftRight : MonoBehaviour {
 		// is on from 2 to 4 s, then it resets.
 		time += Time.deltaTime;
 		if (time > 2) {
-        RayDistance = this.gameObject.transform.localPosition;
+        LaserEnd = this.gameObject.transform.localPosition;
 
         // x is offset by 100 and y takes the z rotation in degrees. This is the line's end point;
         // the ray runs from this object toward it, along the drawn line.
-        RayDistance.x = this.gameObject.transform.localPosition.x + 100;
-        RayDistance.y = this.gameObject.transform.localRotation.eulerAngles.z;
+        LaserEnd.x = this.gameObject.transform.localPosition.x + 100;
+        LaserEnd.y = this.gameObject.transform.localRotation.eulerAngles.z;
                                                    
-        RaycastHit2D hit = Physics2D.Raycast(transform.position, (Vector3)RayDistance - transform.localPosition, 100, ShipLayer);
+        RaycastHit2D hit = Physics2D.Raycast(transform.position, (Vector3)LaserEnd - transform.localPosition, 100, ShipLayer);
 		
 			LaserLine.enabled = true;
 			LaserLine.SetPosition(0, transform.localPosition);
-			LaserLine.SetPosition(1, RayDistance);
+			LaserLine.SetPosition(1, LaserEnd);
 
 			//shoot a ray from the ship
 			if(hit.collider){

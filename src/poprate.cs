@@ -1,7 +1,7 @@
 using UnityEngine; using System.Collections; using System.Collections.Generic; using MadLevelManager; public class poprate : MonoBehaviour {
 
     void Start () {
-        float timesPlayed30 = MadLevelProfile.GetProfileFloat("CrashedTotal");
+        float crashedTotal = MadLevelProfile.GetProfileFloat("CrashedTotal");
         bool firstTimeRate = MadLevelProfile.GetProfileBoolean("firstTimeRate");
         int menuLoads = MadLevelProfile.GetProfileInteger("MenuLoads");
         // Stores the load count before checking it, so the check uses the count from before this
@@ -9,7 +9,7 @@ using UnityEngine; using System.Collections; using System.Collections.Generic; u
         MadLevelProfile.SetProfileInteger("MenuLoads", menuLoads+1);
         // The prompt needs more than 5 CrashedTotal, no earlier rate or decline, and at least 8
         // menu loads; showing it resets the load count to 0.
-        if (timesPlayed30 > 5f && !firstTimeRate && menuLoads >= 8) 
+        if (crashedTotal > 5f && !firstTimeRate && menuLoads >= 8) 
         {
             MadLevelProfile.SetProfileInteger("MenuLoads", 0);
             MobileNativeRateUs rateWindow = new MobileNativeRateUs("Like this game?", "Please rate to support future updates!");

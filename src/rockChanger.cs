@@ -25,10 +25,10 @@ using UnityEngine; using System.Collections; using System.Collections.Generic; u
             colorsList[i] = new Color(r, g, b);
 
         }
-        Renderer roll = GetComponent<Renderer>();
+        Renderer rockRenderer = GetComponent<Renderer>();
         randomNumColorArray = Random.Range(0, colorsList.Length);
         // Sets the colour on the shared material, so every renderer using that material changes
         // colour too.
-        roll.sharedMaterial.SetColor("_Color", colorsList[randomNumColorArray]);
+        rockRenderer.sharedMaterial.SetColor("_Color", colorsList[randomNumColorArray]);
     }
 }
