@@ -139,7 +139,7 @@ public class achieveManager : MonoBehaviour {
             // The score sent is TotalStars. The callback stores that same value whether success is
             // true or false.
             int TotalStarsNew = TotalStars;
-            Social.ReportScore((long)TotalStarsNew, starscollectedevent, (bool success) =>
+            Social.ReportScore(TotalStarsNew, starscollectedevent, (bool success) =>
             {
                 //update event player pref when event completes
                 MadLevelManager.MadLevelProfile.SetProfileInteger("TotalStarsLastEvent",TotalStarsNew);

@@ -49,16 +49,16 @@ public class changeSkyboxColor : MonoBehaviour
 		for (int i = 0; i < colorsList.Length; i++) {
 			// This gives an integer from 0 to 29 divided by 255, so channels stay between 0 and
 			// about 0.114. Green is always 0.
-			r = (float)UnityEngine.Random.Range (0, 30) / normalize;
-			b = (float)UnityEngine.Random.Range (0, 30) / normalize;
+			r = UnityEngine.Random.Range (0, 30) / normalize;
+			b = UnityEngine.Random.Range (0, 30) / normalize;
 
 
 			if (r > 50) {
-				r = (float)UnityEngine.Random.Range (0, 30) / normalize;
-				b = (float)UnityEngine.Random.Range (0, 15) / normalize;
+				r = UnityEngine.Random.Range (0, 30) / normalize;
+				b = UnityEngine.Random.Range (0, 15) / normalize;
 			} else if (b > 50) {
-				r = (float)UnityEngine.Random.Range (0, 15) / normalize;
-				b = (float)UnityEngine.Random.Range (0, 30) / normalize;
+				r = UnityEngine.Random.Range (0, 15) / normalize;
+				b = UnityEngine.Random.Range (0, 30) / normalize;
 			} else {
 
 				colorsList [i] = new Color (r, 0, b);

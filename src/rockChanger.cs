@@ -19,9 +19,9 @@ using UnityEngine; using System.Collections; using System.Collections.Generic; u
         {
             // Channels are picked from 0–255 ranges and divided by 255, so 140 becomes about 0.55.
             // The upper bound of Random.Range with ints is excluded.
-            r = (float)Random.Range(125, 145) / normalize;
-            g = (float)Random.Range(155, 175) / normalize;
-            b = (float)Random.Range(135, 225) / normalize;
+            r = Random.Range(125, 145) / normalize;
+            g = Random.Range(155, 175) / normalize;
+            b = Random.Range(135, 225) / normalize;
             colorsList[i] = new Color(r, g, b);
 
         }

@@ -37,7 +37,6 @@ public class speedBoost : MonoBehaviour {
         {
             if (plusSprite != null)
             {
-                var originalAction = plusSprite.onMouseDown;
                 MadLevelManager.MadSprite.Action a = (s) =>
                 {
                     // Raising stops once spent points reach the star total.
@@ -72,7 +71,6 @@ public class speedBoost : MonoBehaviour {
 
             if (minusSprite != null)
             {
-                var originalAction = minusSprite.onMouseDown;
                 MadLevelManager.MadSprite.Action a = (s) =>
                 {
                     // Lowering stops at zero spent points or when this label reads "0", so this

@@ -54,7 +54,6 @@ public class upgradeMenuStats : MonoBehaviour {
             };
 
 
-            var originalAction = updateText.onMouseDown;
 			MadLevelManager.MadSprite.Action a = (s) =>
             {
 				
