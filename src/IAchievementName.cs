@@ -1,6 +1,6 @@
 using UnityEngine; using System.Collections; using System.Collections.Generic; using MadLevelManager; using System;
 /// <summary>
-/// T is string on Android and long on iOS, according to the existing comment.
+/// T is string on Android and long on iOS.
 /// </summary>
 public interface IAchievementName<T>
 {
